@@ -1,0 +1,11 @@
+namespace DataPulse.Models;
+
+/// <summary>
+/// Which way a widget's readings are moving.
+/// </summary>
+public enum RateOfChangeDirection
+{
+    Rising,
+    Falling,
+    Stable
+}
