@@ -73,6 +73,6 @@ public class RequestValidationTests
     {
         var pattern = request.GetConstructors().Single().GetParameters().Single(p => p.Name == parameter)
             .GetCustomAttributes(typeof(RegularExpressionAttribute), false).Cast<RegularExpressionAttribute>().Single().Pattern;
-        Assert.Equal(Enum.GetNames(enumType), pattern.TrimStart('^', '(').TrimEnd('$', ')').Split('|'));
+        Assert.Equal(Enum.GetNames(enumType).Order(), pattern.TrimStart('^', '(').TrimEnd('$', ')').Split('|').Order());
     }
 }
